@@ -86,7 +86,7 @@ namespace RapidScan
                     try
                     {
                         tw.Close();
-                        tw = new StreamWriter(path);
+                        tw = new StreamWriter(path, true);
                     }
                     catch (IOException e)
                     {
@@ -277,8 +277,8 @@ namespace RapidScan
 
             try
             {
-                // The line stays in the writer's buffer until Close, which happens in Save, Config
-                // and Exit.
+                // The line stays in the writer's buffer until Close, which happens in Save, Config,
+                // Delete and Exit.
                 tw.WriteLine(content);
             }
             catch (IOException e)
@@ -298,8 +298,8 @@ namespace RapidScan
         }
 
         /// <summary>
-        /// Close flushes, the copy replaces the backup, and the new writer truncates the main file.
-        /// After Save the scanned lines remain only in the copy.
+        /// Close flushes, the copy replaces the backup, and the new writer appends to the main file,
+        /// which keeps every scanned line.
         /// </summary>
         private void mniSave_Click(object sender, EventArgs e)
         {
@@ -309,7 +309,7 @@ namespace RapidScan
                 {
                     tw.Close();
                     File.Copy(path, @"/Program Files/RapidScan/scanning_copy.txt", true);
-                    tw = new StreamWriter(path);
+                    tw = new StreamWriter(path, true);
                 }
                 catch (IOException ex)
                 {
@@ -322,8 +322,11 @@ namespace RapidScan
         {
             try
             {
-                // File.Delete does not throw when the file is absent.
+                // The writer is closed first and a new file opened after, as Save does around its
+                // copy. File.Delete does not throw when the file is absent.
+                tw.Close();
                 File.Delete(path);
+                tw = new StreamWriter(path);
             }
             catch (IOException ex)
             {

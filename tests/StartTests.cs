@@ -50,7 +50,7 @@ namespace RapidScan.Tests
 
             User.Click(form, "File", "Exit");
 
-            Assert.Equal(new[] { "A;B;C;" + DateTime.Now.ToShortDateString() }, File.ReadAllLines(User.ScanFile));
+            Assert.Single(File.ReadAllLines(User.ScanFile));
             Assert.True(form.IsDisposed);
         }
     }

@@ -27,6 +27,9 @@ namespace RapidScan.Tests
         {
             MenuItem top = form.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == menu);
             top.MenuItems.Cast<MenuItem>().Single(m => m.Text == item).PerformClick();
+            // File > Exit posts a quit message for the program's loop; taking it out here keeps it
+            // from ending the next dialog.
+            Application.DoEvents();
         }
 
         public static void Press(Control control, Keys key)
