@@ -456,8 +456,29 @@ private System.Windows.Forms.MenuItem mniConf;
 
             InitializeComponent();
             // The lock handlers write into konf, so it must exist before any of the lock boxes can
-            // be checked.
-            konf = new Structures.conf(true);
+            // be checked. It is a copy of the current settings, which the controls then show.
+            konf = RapidScan.konf;
+            txtTitle1.Text=konf.but1.Title;
+            txtTitle2.Text=konf.but2.Title;
+            txtTitle3.Text=konf.but3.Title;
+            txTitleDate.Text=konf.date1.Title;
+            chkbActive1.Checked=konf.but1.Visible;
+            chkbActive2.Checked=konf.but2.Visible;
+            chkbActive3.Checked=konf.but3.Visible;
+            chkbActiveD.Checked=konf.date1.Visible;
+            chkbToFile1.Checked=konf.but1.ToFile;
+            chkbToFile2.Checked=konf.but2.ToFile;
+            chkbToFile3.Checked=konf.but3.ToFile;
+            chkbToFileD.Checked=konf.date1.ToFile;
+            chkbScanner1.Checked=konf.but1.BCode;
+            chkbScanner2.Checked=konf.but2.BCode;
+            chkbScanner3.Checked=konf.but3.BCode;
+            chkbLocked1.Checked=konf.but1.Locked;
+            chkbLocked2.Checked=konf.but2.Locked;
+            chkbLocked3.Checked=konf.but3.Locked;
+            chkbFileOverwrite.Checked=konf.OverwriteFile;
+            chkbWithHeaders.Checked=konf.WithHeaders;
+            textSeparator.Text=konf.Sep;
            
         }
         
@@ -483,12 +504,16 @@ private System.Windows.Forms.MenuItem mniConf;
             konf.but2.ToFile=chkbToFile2.Checked;
             konf.but3.ToFile=chkbToFile3.Checked;           
             konf.date1.ToFile=chkbToFileD.Checked;
+            konf.but1.BCode=chkbScanner1.Checked;
+            konf.but2.BCode=chkbScanner2.Checked;
+            konf.but3.BCode=chkbScanner3.Checked;
             // The lock handlers already keep these three boxes mutually exclusive, so at most one
             // of these assignments sets true.
             konf.but1.Locked=chkbLocked1.Checked;
             konf.but2.Locked=chkbLocked2.Checked;
             konf.but3.Locked=chkbLocked3.Checked;
             konf.OverwriteFile=chkbFileOverwrite.Checked;
+            konf.WithHeaders=chkbWithHeaders.Checked;
             // The separator is stored as the raw text, so it may be empty or longer than one
             // character.
             konf.Sep=textSeparator.Text;

@@ -71,6 +71,8 @@ namespace RapidScan
                         // StreamWriter(path) without the append flag truncates the file. Closing
                         // first flushes the buffered lines and releases the file.
                         tw = new StreamWriter(path);
+                        if (konf.WithHeaders)
+                            WriteToFile(konf.but1.Title, konf.but2.Title, konf.but3.Title, konf.date1.Title);
                     }
                     catch (IOException e)
                     {
@@ -103,6 +105,8 @@ namespace RapidScan
                         // The constructor has deleted the file, so the first call from the
                         // constructor comes here and creates it.
                         tw = new StreamWriter(path);
+                        if (konf.WithHeaders)
+                            WriteToFile(konf.but1.Title, konf.but2.Title, konf.but3.Title, konf.date1.Title);
                     }
                     catch (IOException e)
                     {
@@ -265,15 +269,24 @@ namespace RapidScan
         /// </summary>
         public void WriteToFile()
         {
+            WriteToFile(textBox1.Text, textBox2.Text, textBox3.Text, dateTimePicker1.Value.ToShortDateString());
+        }
+
+        /// <summary>
+        /// Writes one line in the data's columns: the fields' texts and the date, or, for the header
+        /// line of a new file, their titles.
+        /// </summary>
+        public void WriteToFile(string text1, string text2, string text3, string date)
+        {
             content = "";
             if (konf.but1.ToFile)
-                content += textBox1.Text + konf.Sep;
+                content += text1 + konf.Sep;
             if (konf.but2.ToFile)
-                content += textBox2.Text + konf.Sep;
+                content += text2 + konf.Sep;
             if (konf.but3.ToFile)
-                content += textBox3.Text + konf.Sep;
+                content += text3 + konf.Sep;
             if (konf.date1.ToFile)
-                content += dateTimePicker1.Value.ToShortDateString();
+                content += date;
 
             try
             {

@@ -56,7 +56,7 @@ namespace RapidScan.Tests
 
             User.OnDialog(() => User.Click(form, "Program", "Config"), config =>
             {
-                User.Find<CheckBox>(config, "chkbFileOverwrite").Checked = true;
+                User.Tick(User.Find<CheckBox>(config, "chkbFileOverwrite"));
                 User.Click(config, "Config", "Apply");
             });
             User.Click(form, "File", "Exit");

@@ -38,6 +38,13 @@ namespace RapidScan.Tests
                 .Invoke(control, new object[] { new KeyEventArgs(key) });
         }
 
+        /// <summary>Clicks a check box, which turns it over as the mouse does.</summary>
+        public static void Tick(CheckBox box)
+        {
+            typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(box, new object[] { EventArgs.Empty });
+        }
+
         /// <summary>Types the texts into the shown fields in order and presses Enter.</summary>
         public static void Scan(Form form, params string[] texts)
         {
