@@ -14,19 +14,10 @@ namespace RapidScan.Tests
             form.Show();
         }
 
-        private void Config(Action<Form> edit, string close = "Apply")
-        {
-            User.OnDialog(() => User.Click(form, "Program", "Config"), config =>
-            {
-                edit(config);
-                User.Click(config, "Config", close);
-            });
-        }
-
         [Fact]
         public void ConfigShowsTheSettingsAndApplyHandsOnEveryOne()
         {
-            Config(config =>
+            User.Config(form, config =>
             {
                 User.Find<TextBox>(config, "txtTitle2").Text = "Code";
                 User.Tick(User.Find<CheckBox>(config, "chkbScanner1"));
@@ -38,20 +29,20 @@ namespace RapidScan.Tests
             Assert.True(applied.WithHeaders);
 
             string shown = null;
-            Config(config => shown = string.Join(" ", User.Find<TextBox>(config, "txtTitle2").Text,
+            User.Config(form, config => shown = string.Join(" ", User.Find<TextBox>(config, "txtTitle2").Text,
                 User.Find<TextBox>(config, "textSeparator").Text, User.Find<CheckBox>(config, "chkbScanner1").Checked,
                 User.Find<CheckBox>(config, "chkbWithHeaders").Checked, User.Find<CheckBox>(config, "chkbActive1").Checked));
             Assert.Equal("Code , False True True", shown);
             Assert.Equal(applied, RapidScan.konf);
 
-            Config(config => User.Find<TextBox>(config, "txtTitle1").Text = "Dropped", "Exit");
+            User.Config(form, config => User.Find<TextBox>(config, "txtTitle1").Text = "Dropped", "Exit");
             Assert.Equal(applied, RapidScan.konf);
         }
 
         [Fact]
         public void HiddenFieldLeavesNoGap()
         {
-            Config(config =>
+            User.Config(form, config =>
             {
                 User.Tick(User.Find<CheckBox>(config, "chkbActive1"));
                 User.Find<TextBox>(config, "txtTitle2").Text = "Code";
@@ -66,7 +57,7 @@ namespace RapidScan.Tests
         public void OnlyTheLastLockedFieldStaysLockedAndKeepsTheFocus()
         {
             bool firstCleared = false;
-            Config(config =>
+            User.Config(form, config =>
             {
                 User.Tick(User.Find<CheckBox>(config, "chkbLocked1"));
                 User.Tick(User.Find<CheckBox>(config, "chkbLocked2"));
@@ -84,7 +75,7 @@ namespace RapidScan.Tests
         [Fact]
         public void NewFileStartsWithTheHeaders()
         {
-            Config(config =>
+            User.Config(form, config =>
             {
                 User.Tick(User.Find<CheckBox>(config, "chkbWithHeaders"));
                 User.Tick(User.Find<CheckBox>(config, "chkbFileOverwrite"));

@@ -47,18 +47,14 @@ namespace RapidScan.Tests
         {
             User.Scan(form, "1");
             User.Scan(form, "2");
-            User.OnDialog(() => User.Click(form, "Program", "Config"), config => User.Click(config, "Config", "Apply"));
+            User.Config(form, config => { });
             User.Click(form, "File", "Save");
 
             string[] lines = { "1;;;" + date, "2;;;" + date };
             Assert.Equal(lines, File.ReadAllLines(User.ScanFile));
             Assert.Equal(lines, File.ReadAllLines(User.CopyFile));
 
-            User.OnDialog(() => User.Click(form, "Program", "Config"), config =>
-            {
-                User.Tick(User.Find<CheckBox>(config, "chkbFileOverwrite"));
-                User.Click(config, "Config", "Apply");
-            });
+            User.Config(form, config => User.Tick(User.Find<CheckBox>(config, "chkbFileOverwrite")));
             User.Click(form, "File", "Exit");
 
             Assert.Equal(new string[0], File.ReadAllLines(User.ScanFile));

@@ -70,5 +70,15 @@ namespace RapidScan.Tests
                 open();
             }
         }
+
+        /// <summary>Opens Program > Config, edits the dialog, then closes it with Apply or Exit.</summary>
+        public static void Config(Form form, Action<Form> edit, string close = "Apply")
+        {
+            OnDialog(() => Click(form, "Program", "Config"), config =>
+            {
+                edit(config);
+                Click(config, "Config", close);
+            });
+        }
     }
 }
