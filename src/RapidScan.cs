@@ -52,6 +52,9 @@ namespace RapidScan
             Conifg conf = new Conifg();
             conf.ShowDialog();
             conf.Dispose();
+            pctbLogo.Image.Dispose();
+            pctbLogo.Dispose();
+            dateTimePicker1.Dispose();
             this.Controls.Clear();
             BuildForm();
         }
@@ -89,13 +92,13 @@ namespace RapidScan
                     {
                         tw.Close();
                         tw = new StreamWriter(path, true);
+                        // The third argument replaces any earlier backup.
+                        File.Copy(path, @"/Program Files/RapidScan/scanning_copy.txt", true);
                     }
                     catch (IOException e)
                     {
                         MessageBox.Show("Error : " + e.Message);
                     }
-                    // The third argument replaces any earlier backup.
-                    File.Copy(path, @"/Program Files/RapidScan/scanning_copy.txt", true);
                 }
 
                 else
@@ -327,6 +330,7 @@ namespace RapidScan
                 catch (IOException ex)
                 {
                     MessageBox.Show(ex.Message.ToString());
+                    tw = new StreamWriter(path, true);
                 }
             }
         }
@@ -351,6 +355,7 @@ namespace RapidScan
         {
             About ab = new About();
             ab.ShowDialog();
+            ab.Dispose();
         }        
 
         
