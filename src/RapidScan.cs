@@ -174,7 +174,7 @@ namespace RapidScan
                 textBox2.Text = "";
                 textBox2.KeyDown -= new KeyEventHandler(RapidScan_KeyDown);
                 textBox2.KeyDown += new KeyEventHandler(RapidScan_KeyDown);
-                y += 30;
+                y += height;
             }
             
 
@@ -193,7 +193,7 @@ namespace RapidScan
                 textBox3.Text = "";
                 textBox3.KeyDown -= new KeyEventHandler(RapidScan_KeyDown);
                 textBox3.KeyDown += new KeyEventHandler(RapidScan_KeyDown);
-                y += 30;
+                y += height;
             }
             
             if (konf.date1.Visible == true)
