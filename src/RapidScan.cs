@@ -79,7 +79,7 @@ namespace RapidScan
                     }
                     catch (IOException e)
                     {
-                        MessageBox.Show(e.Message.ToString());
+                        MessageBox.Show(e.Message);
                     }
                     
                 }                
@@ -113,7 +113,7 @@ namespace RapidScan
                     }
                     catch (IOException e)
                     {
-                        MessageBox.Show(e.Message.ToString());
+                        MessageBox.Show(e.Message);
                     }
                 }
             }
@@ -299,7 +299,7 @@ namespace RapidScan
             }
             catch (IOException e)
             {
-                MessageBox.Show(e.Message.ToString());
+                MessageBox.Show(e.Message);
             }
         }
         
@@ -329,7 +329,7 @@ namespace RapidScan
                 }
                 catch (IOException ex)
                 {
-                    MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message);
                     tw = new StreamWriter(path, true);
                 }
             }
@@ -347,7 +347,7 @@ namespace RapidScan
             }
             catch (IOException ex)
             {
-                MessageBox.Show("Error : " + ex.Message.ToString() + ", " + ex.StackTrace.ToString());
+                MessageBox.Show("Error : " + ex.Message + ", " + ex.StackTrace);
             }
         }
 
