@@ -325,13 +325,12 @@ namespace RapidScan
                 {
                     tw.Close();
                     File.Copy(path, @"/Program Files/RapidScan/scanning_copy.txt", true);
-                    tw = new StreamWriter(path, true);
                 }
                 catch (IOException ex)
                 {
                     MessageBox.Show(ex.Message);
-                    tw = new StreamWriter(path, true);
                 }
+                tw = new StreamWriter(path, true);
             }
         }
 
